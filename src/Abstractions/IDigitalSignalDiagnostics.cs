@@ -1,0 +1,9 @@
+namespace BRAVANIA.Motion.Abstractions;
+
+/// <summary>
+/// Exposes the raw signal level for diagnostics.
+/// </summary>
+public interface IDigitalSignalDiagnostics
+{
+    bool ReadLevel();
+}
