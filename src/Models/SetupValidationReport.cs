@@ -1,0 +1,7 @@
+namespace BRAVANIA.Motion.Models;
+
+/// <summary>
+/// The problems found while validating a setup.
+/// </summary>
+public sealed record SetupValidationReport(
+    IReadOnlyList<SetupValidationIssue> Issues);
