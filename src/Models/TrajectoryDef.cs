@@ -21,7 +21,7 @@ public sealed record TrajectoryDef
     /// Opcionális: eszköz/cell scope.
     public required string EquipmentScope { get; init; }
 
-    /// Tér kind — Cartesian vagy ProtectedAxis.
+    /// Tér kind — CartesianSpace vagy AxisSpace.
     public TrajectorySpaceKind SpaceKind { get; init; }
 
     /// Dimenziók rendezett sorrendje.

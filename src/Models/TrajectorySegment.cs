@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace BRAVANIA.Motion.Models;
 
 /// <summary>
-/// Két pont közötti mozgásszakasz: <c>AutoValidatedLinear</c>, <c>AutoValidatedJoint</c>
-/// vagy <c>AutoValidatedBlend</c>.
+/// Két pont közötti mozgásszakasz: <c>Ptp</c>, <c>Line</c>, <c>Arc</c>
+/// vagy <c>Spline</c>.
 /// </summary>
 /// <param name="SegmentId">Stabil belső azonosító.</param>
 /// <param name="Kind">Mozgásalgoritmus.</param>
