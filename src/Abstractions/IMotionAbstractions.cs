@@ -1,7 +1,6 @@
 using BRAVANIA.Motion.Models;
 using BRAVANIA.Motion.Enums;
 using BRAVANIA.Motion.Requests;
-using BRAVANIA.Core.Models;
 using BRAVANIA.Safety.Abstractions;
 
 namespace BRAVANIA.Motion.Abstractions;

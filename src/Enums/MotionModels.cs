@@ -1,7 +1,4 @@
-using BRAVANIA.Safety.Abstractions;
 using System;
-using System.Runtime.CompilerServices;
-using System.Runtime.ConstrainedExecution;
 
 namespace BRAVANIA.Motion.Enums
 {

@@ -1,5 +1,3 @@
-using BRAVANIA.Core.Models;
-
 namespace BRAVANIA.Motion.Models
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using BRAVANIA.Motion.Enums;
 using System;
 using System.Collections.Generic;
 
