@@ -4,7 +4,7 @@ using System.Linq;
 namespace BRAVANIA.Motion.Models;
 
 /// <summary>
-/// TEACHPOINT-001-001：示教坐标统一建模校验工具。
+/// 示教坐标统一建模校验工具。
 /// 所有方法纯函数、无注册态依赖、无 I/O，可在任意上下文复用。
 /// 与 PointTeachingService（应用层）的区别：本类功能为"schema 静态校验"，
 /// 不感知业务规则（如"是否在运行中"、"是否已发布"等状态机级约束）。
